@@ -63,20 +63,33 @@ namespace WheelOfLife.Controls.PieChart
 		}
 		private void buttonAddTarget_Click(object sender, RoutedEventArgs e)
 		{
+			if (String.IsNullOrWhiteSpace(textYourTarget.Text)) return;
+			Data.Goals.Add(new Goal() { Name = textYourTarget.Text });
+			textYourTarget.Text = "";
 		}
 		private void buttonEditTarget_Click(object sender, RoutedEventArgs e)
 		{
+			Goal goal = listOfTargets.SelectedItem as Goal;
+			if (goal == null || String.IsNullOrWhiteSpace(textYourTarget.Text)) return;
+			goal.Name = textYourTarget.Text;
+			// Goal raises no change event, so the rows are rebuilt to show the new name.
+			listOfTargets.Items.Refresh();
 		}
 
 		private void listOfTargets_SelectionChanged(object sender, SelectionChangedEventArgs e)
 		{
+			Goal goal = listOfTargets.SelectedItem as Goal;
+			if (goal != null) textYourTarget.Text = goal.Name;
 		}
 
 		private void listOfTargets_KeyUp(object sender, KeyEventArgs e)
 		{
+			Goal goal = listOfTargets.SelectedItem as Goal;
+			if (Key.Delete == e.Key && goal != null) Data.Goals.Remove(goal);
 		}
 		private void textYourTarget_KeyUp(object sender, KeyEventArgs e)
 		{
+			if (Key.Enter == e.Key) buttonAddTarget_Click(sender, e);
 		}
 
 		private void listenToKeyUpEvents(object sender, KeyEventArgs e)
@@ -88,6 +101,7 @@ namespace WheelOfLife.Controls.PieChart
 
 		private void Window_Closed(object sender, EventArgs e)
 		{
+			Data.SortGoals();
 		}
 		private void buttonGetFullVersion_Click(object sender, RoutedEventArgs e)
 		{
