@@ -56,8 +56,9 @@ namespace WheelOfLife
 				}
 			}
 			CommonUtilities.ReportCrash(description, stackTrace);
-			// Shutdown follows the report, so the application ends after any unhandled UI
-			// exception.
+			// Marked handled so that it is not rethrown; Shutdown follows the report, so the
+			// application ends after any unhandled UI exception.
+			e.Handled = true;
 			System.Windows.Application.Current.Shutdown();
 		}
 	}

@@ -21,7 +21,7 @@ namespace WheelOfLife.Converters
 			string format = parameter as string;
 			if (format != null)
 				return string.Format(culture, format, value);
-			else return value.ToString();
+			else return value == null ? null : value.ToString();
 		}
 
 		public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

@@ -36,7 +36,7 @@ namespace WheelOfLife.DataClasses
             set { _id = value; }
         }
     }
-    public class WheelArea
+    public class WheelArea : INotifyPropertyChanged
     {
         private string _name;
         private int _value;
@@ -332,15 +332,15 @@ namespace WheelOfLife.DataClasses
             FixedValue = 25;
         }
         //notify changes
-        public event PropertyChangedEventHandler propertyChanged;
+        public event PropertyChangedEventHandler PropertyChanged;
         /// <summary>
         /// Handlers get this area as sender; with none attached, the setters only store the value.
         /// </summary>
         private void RaisePropertyChanged(string propertyName)
         {
-            if (propertyChanged != null)
+            if (PropertyChanged != null)
             {
-                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
     }

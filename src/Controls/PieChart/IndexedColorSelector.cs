@@ -14,7 +14,7 @@ namespace WheelOfLife.Controls.PieChart
 	public class IndexedColorSelector : DependencyObject, IColorSelector
 	{
 		public static readonly DependencyProperty BrushesProperty =
-			DependencyProperty.Register("BrushesProperty", typeof(Brush[]), typeof(IndexedColorSelector), new UIPropertyMetadata(null));
+			DependencyProperty.Register("Brushes", typeof(Brush[]), typeof(IndexedColorSelector), new UIPropertyMetadata(null));
 
 		public Brush[] Brushes
 		{
