@@ -92,7 +92,7 @@ namespace WheelOfLife.Controls.PieChart
 			if (Key.Enter == e.Key) buttonAddTarget_Click(sender, e);
 		}
 
-		private void listenToKeyUpEvents(object sender, KeyEventArgs e)
+		private void listenToKeyDownEvents(object sender, KeyEventArgs e)
 		{
 			// Wired to KeyDown in the XAML, so Escape closes the window as soon as the key is
 			// pressed.
