@@ -11,11 +11,6 @@ using System.Windows.Media;
 using System.ComponentModel;
 using WheelOfLife.Controls;
 using WheelOfLife.Controls.PieChart;
-using System;
-using System.Windows.Data;
-using System.Windows.Media;
-using System.Windows.Controls;
-using System.Windows;
 using WheelOfLife.DataClasses;
 
 namespace WheelOfLife.Converters
@@ -35,7 +30,7 @@ namespace WheelOfLife.Converters
             
             // From the enclosing ListBoxItem the owning list is found, then the PieLegend above
             // that list.
-            DependencyObject container = Helper.findElementOfTypeUp((Visual)value, typeof(ListBoxItem));
+            DependencyObject container = Helper.findElementOfTypeUp(t, typeof(ListBoxItem));
             ItemsControl list = ItemsControl.ItemsControlFromItemContainer(container);
             DependencyObject parent = Helper.findElementOfTypeUp(list, typeof(PieLegend));
             PieLegend p = (PieLegend)parent;
