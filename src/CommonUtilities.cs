@@ -171,7 +171,7 @@ namespace WheelOfLife
             // Degrees become radians, shifted by -90 so angle 0 lands straight up when y grows
             // downward, as in WPF. For example, angle 0 with radius 10 gives (0,-10), and angle 90
             // gives (10,0), so larger angles move clockwise on screen.
-            double arc = 0.017453292519943295 * (angle - 90.0);   // radians
+            double arc = Math.PI / 180.0 * (angle - 90.0);   // radians
             double x = radius * Math.Cos(arc);
             double y = radius * Math.Sin(arc);
             return new Point(x, y);
