@@ -177,7 +177,7 @@ namespace WheelOfLife.DataClasses
                 c.A = 255;
                 c.R = (byte)(250 >= Color.R + b ? Color.R + b : 250);
                 c.G = (byte)(250 >= Color.G + b ? Color.G + b : 250);
-                c.B = (byte)(250 < Color.B + b ? 250 : Color.B + b);
+                c.B = (byte)(250 >= Color.B + b ? Color.B + b : 250);
                 return c;
             }
         }
@@ -193,7 +193,7 @@ namespace WheelOfLife.DataClasses
                 c.A = 255;
                 c.R = (byte)(250 >= Color.R + b ? Color.R + b : 250);
                 c.G = (byte)(250 >= Color.G + b ? Color.G + b : 250);
-                c.B = (byte)(250 < Color.B + b ? 250 : Color.B + b);
+                c.B = (byte)(250 >= Color.B + b ? Color.B + b : 250);
                 return c;
             }
         }
