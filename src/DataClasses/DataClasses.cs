@@ -250,8 +250,7 @@ namespace WheelOfLife.DataClasses
             ObservableCollection<WheelArea> result = new ObservableCollection<WheelArea>();
             foreach(WheelArea iw in wheel)
             {
-                WheelArea c;
-                c = new WheelArea() { Name = iw.Name, Value = iw.Value, FixedValue = 5 };
+                WheelArea c = new WheelArea() { Name = iw.Name, Value = iw.Value, FixedValue = 5 };
                 Color color = new Color();
                 color.A= iw.Color.A;
                 color.R = iw.Color.R;
